@@ -21,13 +21,14 @@ public class GameManager : MonoBehaviour
     }
     IEnumerator spawnPrefab()
     {
+        // The wait comes before each spawn, and the loop re-checks gameStart after it, so
+        // nothing appears after game over.
+        yield return new WaitForSeconds(GenerateSpeed);
         while (gameStart)
         {
-            // The wait comes before each spawn, and the loop re-checks gameStart only after it, so
-            // one more object can appear after game over.
-            yield return new WaitForSeconds(GenerateSpeed);
             int index = UnityEngine.Random.Range(0, prefab.Count);
            Instantiate(prefab[index]);
+            yield return new WaitForSeconds(GenerateSpeed);
         }
     }
     public void updateScore(float addscore)

@@ -11,7 +11,7 @@ public class GameTests
     [InlineData("Good", "Easy,,Good,,", "Your Score:5 | Good | Good")]
     [InlineData("Bad", "Easy,,drop Bad,", "Your Score:0 | Bad")]
     [InlineData("Bad", "Hard,,Bad,Bad", "Your Score:-10 | Game Over | Restart | Bad | Bad | Bang")]
-    [InlineData("Good", "Easy,,drop Good", "Your Score:0 | Game Over | Restart | Good")]
+    [InlineData("Good", "Easy,,drop Good,", "Your Score:0 | Game Over | Restart | Good")]
     [InlineData("Bad", "Hard,,Bad,Restart,Easy,", "Your Score:0 | Bad")]
     public void Plays(string keep, string lines, string shown)
     {
